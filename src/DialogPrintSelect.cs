@@ -111,6 +111,7 @@ public partial class DialogPrintSelect : Form
       Layers = true,
       Navigator = false
     };
+    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ServiceDbClient");
     report.Export(export, outputFileFullname);
     try
     {

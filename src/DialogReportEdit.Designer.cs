@@ -95,7 +95,6 @@ partial class DialogReportEdit
     this.openFileDialog1.DefaultExt = "frx";
     this.openFileDialog1.Filter = "Отчёты FastReport|*.frx";
     this.openFileDialog1.InitialDirectory = "\\Reports";
-    this.openFileDialog1.ShowPinnedPlaces = false;
     // DialogReportEdit
     this.AutoScaleDimensions = new SizeF(7F, 15F);
     this.AutoScaleMode = AutoScaleMode.Font;

@@ -12,6 +12,7 @@ public partial class DialogReportEdit : Form
 {
   private readonly ReportFormInfo _reportFormInfo;
   private DialogMode _mode;
+  private object DataContext { get; set; }
   
   /// <summary>
   /// Инициализирует форму диалога

@@ -103,6 +103,16 @@ public partial class FormMain : Form
         dgvOrders.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         dgvOrders.SetDoubleBuffered(true);
 
+        comboBoxCustFltProp.Items.AddRange(new object[]
+        {
+            new FilterNamedProperty("Имя", nameof(FilterDto.CustName)),
+            new FilterNamedProperty("Телефон", nameof(FilterDto.CustPhone)),
+            new FilterNamedProperty("Адрес", nameof(FilterDto.CustAddress))
+        });
+        comboBoxCustFltProp.SelectedIndex = 0;
+        toolStripShowFlt.Checked = Settings.Default.showFlt;
+        toolStripShowMenu.Checked = Settings.Default.showMenu;
+
         // Above 125% scaling the 16 px icons are swapped for 48 px ones. The filter buttons switch
         // only above 190%.
         if (UIHelpers.ScalingFactor > 1.25f)
@@ -458,6 +468,46 @@ public partial class FormMain : Form
         comboBoxEngineers.ValueMember = "Id";
     }
 
+    /// <summary>
+    /// Sets the filter panel from the filter; each group's check box is on where its values are set.
+    /// </summary>
+    private async Task LoadFilter(FilterDto filter)
+    {
+        checkBoxDateFilter.Checked = filter.DateStart.HasValue || filter.DateEnd.HasValue;
+        if (filter.DateStart is { } dateStart) dateTimePickerStart.Value = dateStart;
+        if (filter.DateEnd is { } dateEnd) dateTimePickerEnd.Value = dateEnd;
+
+        foreach (FilterNamedProperty property in comboBoxCustFltProp.Items)
+        {
+            if (property.Value?.GetValue(filter) is string { Length: > 0 } text)
+            {
+                comboBoxCustFltProp.SelectedItem = property;
+                textBoxCustFltVal.Text = text;
+                checkBoxClientFilter.Checked = true;
+            }
+        }
+
+        checkBoxDeviceFilter.Checked = filter.TypeId.HasValue || filter.BrandId.HasValue
+            || !string.IsNullOrEmpty(filter.Model) || !string.IsNullOrEmpty(filter.Serial);
+        if (filter.TypeId is { } typeId) comboBoxDevType.SelectedValue = typeId;
+        await LoadDevBrands();
+        if (filter.BrandId is { } brandId) comboBoxDevBrand.SelectedValue = brandId;
+        await LoadBrandModels();
+        textBoxDevModel.Text = filter.Model ?? string.Empty;
+        textBoxDevSnum.Text = filter.Serial ?? string.Empty;
+
+        checkBoxWarrantyFilter.Checked = filter.OnlyWarranties == true;
+        checkBoxRepeatedFilter.Checked = filter.OnlyRepeated == true;
+        checkBoxEngineerFilter.Checked = filter.EngineerId.HasValue;
+        if (filter.EngineerId is { } engineerId) comboBoxEngineers.SelectedValue = engineerId;
+
+        if (checkedListBoxStatuses.DataSource is List<Status> statuses)
+        {
+            for (var i = 0; i < statuses.Count; i++)
+                checkedListBoxStatuses.SetItemChecked(i, filter.StatusIds.Contains(statuses[i].Id));
+        }
+    }
+
     private async Task LoadOrders()
     {
         // Selection is restored by position, not by order. For example, if row 5 is selected and
@@ -472,6 +522,8 @@ public partial class FormMain : Form
         // Other handlers cast DataSource to BindingList<OrderDto> and quietly do nothing if the
         // cast fails, so the result must stay wrapped this way.
         dgvOrders.DataSource = new ObservableCollection<OrderDto>(orders).ToBindingList();
+        // Mono names generated columns by their display names; the cells are found by property name.
+        foreach (DataGridViewColumn column in dgvOrders.Columns) column.Name = column.DataPropertyName;
 
         // Rebinding selects a row on its own, so clearing first leaves only the restored row
         // selected.
@@ -1340,6 +1392,7 @@ public partial class FormMain : Form
             Controls.Add(menuStrip1);
             Icon = (Icon)resources.GetObject("$this.Icon");
             MainMenuStrip = menuStrip1;
+            KeyPreview = true;
             Name = "FormMain";
             Text = "Сервисный центр";
             FormClosing += FormMain_FormClosing;

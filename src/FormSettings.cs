@@ -72,7 +72,7 @@ namespace ServiceDbClient
             numericUpDownNr.Value = Settings.Default.startNum;
             // NumericUpDown.Value throws when given a value outside Minimum..Maximum. A stored
             // timeout of 0 becomes 1, and 250 becomes 100 with the default maximum.
-            numericUpDownTimeout.Value = System.Math.Clamp(Settings.Default.timeoutHl, (int)numericUpDownTimeout.Minimum, (int)numericUpDownTimeout.Maximum);
+            numericUpDownTimeout.Value = System.Math.Max((int)numericUpDownTimeout.Minimum, System.Math.Min(Settings.Default.timeoutHl, (int)numericUpDownTimeout.Maximum));
             checkBoxEditOnDblClk.Checked = Settings.Default.editOrderOnDblClk;
             checkBoxOrdCloseAfterSave.Checked = Settings.Default.ordCloseAfterSave;
             checkBoxOrdCloseAfterPrint.Checked = Settings.Default.ordCloseAfterPrint;

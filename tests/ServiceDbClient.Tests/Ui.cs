@@ -1,0 +1,110 @@
+using System.Collections.Concurrent;
+using System.Reflection;
+
+namespace ServiceDbClient.Tests;
+
+/// <summary>
+/// Runs test bodies on one UI thread with a WinForms message loop, and answers the modal windows
+/// they open.
+/// </summary>
+public static class Ui
+{
+    private static readonly BlockingCollection<Action> Work = new();
+
+    static Ui()
+    {
+        var thread = new Thread(() =>
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            foreach (var action in Work.GetConsumingEnumerable()) action();
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    public static void Run(Func<Task> body)
+    {
+        Exception? error = null;
+        using var done = new ManualResetEventSlim();
+        Work.Add(() =>
+        {
+            try
+            {
+                var task = body();
+                var deadline = DateTime.Now.AddSeconds(60);
+                while (!task.IsCompleted && DateTime.Now < deadline)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
+                if (!task.IsCompleted) throw new TimeoutException("The test did not finish in 60 s");
+                task.GetAwaiter().GetResult();
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+            finally
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                done.Set();
+            }
+        });
+        done.Wait();
+        if (error is not null) throw new Exception(error.Message, error);
+    }
+
+    public static async Task Until(Func<bool> condition, string what)
+    {
+        var deadline = DateTime.Now.AddSeconds(20);
+        while (!condition())
+        {
+            if (DateTime.Now > deadline) throw new TimeoutException("Waited in vain for " + what);
+            await Task.Delay(20);
+        }
+    }
+
+    /// <summary>
+    /// Answers the next window of this type that opens, modal or not, once it is shown.
+    /// </summary>
+    public static void Answer<T>(Action<T> answer, Func<T, bool>? ready = null) where T : Form =>
+        AnswerWhere(f => f is T t && (ready?.Invoke(t) ?? true), f => answer((T)f));
+
+    /// <summary>
+    /// Answers the next message box by its buttons' result and hands back its text.
+    /// </summary>
+    public static void AnswerMessage(DialogResult result, List<string>? texts = null) =>
+        AnswerWhere(f => f.GetType().Name == "MessageBoxForm", f =>
+        {
+            texts?.Add(Field<string>(f, "msgbox_text"));
+            f.DialogResult = result;
+        });
+
+    private static void AnswerWhere(Func<Form, bool> match, Action<Form> answer)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (_, _) =>
+        {
+            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+            if (form is null) return;
+            timer.Dispose();
+            answer(form);
+        };
+        timer.Start();
+    }
+
+    /// <summary>
+    /// A private field of a form, such as one of its designer controls.
+    /// </summary>
+    public static T Field<T>(object owner, string name)
+    {
+        for (var type = owner.GetType(); type is not null; type = type.BaseType)
+        {
+            var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field is not null) return (T)field.GetValue(owner);
+        }
+        throw new MissingFieldException(owner.GetType().Name, name);
+    }
+
+    public static void Click(object owner, string button) => Field<Button>(owner, button).PerformClick();
+}
