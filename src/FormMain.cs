@@ -523,7 +523,7 @@ public partial class FormMain : Form
         // cast fails, so the result must stay wrapped this way.
         dgvOrders.DataSource = new ObservableCollection<OrderDto>(orders).ToBindingList();
         // Mono names generated columns by their display names; the cells are found by property name.
-        foreach (DataGridViewColumn column in dgvOrders.Columns) column.Name = column.DataPropertyName;
+        foreach (DataGridViewColumn column in dgvOrders.Columns) (column.HeaderText, column.Name) = (column.HeaderText, column.DataPropertyName);
 
         // Rebinding selects a row on its own, so clearing first leaves only the restored row
         // selected.

@@ -112,14 +112,13 @@ public partial class FormOrder : Form
     private void LoadTypeLists()
     {
         checkedListBoxAccessories.Items.Clear();
-        if (comboBoxDevType.SelectedItem is not Devtype devtype)
-        {
-            comboBoxDevBrand.DataSource = _deviceDataStorage.Devbrands.GetUniversalBrands();
-            return;
-        }
-        comboBoxDevBrand.DataSource = _deviceDataStorage.Devbrands.GetByDevtype(devtype);
+        var devtype = comboBoxDevType.SelectedItem as Devtype;
+        comboBoxDevBrand.DataSource = devtype is null
+            ? _deviceDataStorage.Devbrands.GetUniversalBrands()
+            : _deviceDataStorage.Devbrands.GetByDevtype(devtype);
         comboBoxDevBrand.DisplayMember = nameof(Devbrand.Name);
         comboBoxDevBrand.ValueMember = nameof(Devbrand.Id);
+        if (devtype is null) return;
         var checkedIds = _order.Devaccessories.Select(x => x.Id).ToList();
         foreach (var accessory in devtype.Devaccessories)
             checkedListBoxAccessories.Items.Add(accessory, checkedIds.Contains(accessory.Id));

@@ -60,9 +60,25 @@ public sealed class ServerFixture : IDisposable
     public T Create<T>() where T : Form => Services.GetRequiredService<IFormFactory>().Create<T>()!;
 
     /// <summary>
-    /// Signs in as an admin the way FormLogin does on the first start, before any user exists.
+    /// Signs in as FormLogin does, as an active user made for the purpose, and starts with an empty
+    /// orders filter.
     /// </summary>
-    public void SignInAsAdmin() => Assert.True(Api.AuthenticateUser("TestAdmin", "").Result);
+    public void SignIn(bool isAdmin = true)
+    {
+        var name = isAdmin ? "admin" : "user";
+        if (Api.GetUsersAsync().Result.All(u => u.Name != name))
+            Api.CreateAsync(new ServiceDb.Common.EntityModels.SQLite.User { Name = name, IsActive = true, IsAdmin = isAdmin }).Wait();
+        Assert.True(Api.AuthenticateUser(name, "").Result);
+        OrdersFilter.LoadFilter("{}");
+    }
+
+    public async Task<FormMain> ShowMain()
+    {
+        var main = Create<FormMain>();
+        main.Show();
+        await Ui.Until(() => Ui.Field<DataGridView>(main, "dgvOrders").DataSource is not null, "the orders");
+        return main;
+    }
 
     public void Dispose()
     {

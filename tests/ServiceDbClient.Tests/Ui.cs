@@ -10,6 +10,7 @@ namespace ServiceDbClient.Tests;
 public static class Ui
 {
     private static readonly BlockingCollection<Action> Work = new();
+    private static readonly List<System.Windows.Forms.Timer> Timers = new();
 
     static Ui()
     {
@@ -46,6 +47,8 @@ public static class Ui
             }
             finally
             {
+                Timers.ForEach(t => t.Dispose());
+                Timers.Clear();
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
                 done.Set();
             }
@@ -83,6 +86,7 @@ public static class Ui
     private static void AnswerWhere(Func<Form, bool> match, Action<Form> answer)
     {
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        Timers.Add(timer);
         timer.Tick += (_, _) =>
         {
             var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
@@ -107,4 +111,22 @@ public static class Ui
     }
 
     public static void Click(object owner, string button) => Field<Button>(owner, button).PerformClick();
+
+    public static void ClickTool(object owner, string item) => Field<ToolStripItem>(owner, item).PerformClick();
+
+    /// <summary>
+    /// Calls a form's event handler, for events that code can't raise, such as a user's choice.
+    /// </summary>
+    public static void Raise(object owner, string handler, EventArgs args) =>
+        owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(owner, new object[] { owner, args });
+
+    /// <summary>
+    /// A key pressed in a control, as the window system hands it on: the form sees it first when
+    /// its KeyPreview is on.
+    /// </summary>
+    public static void Press(Control control, Keys key)
+    {
+        var message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+        typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, new object[] { message });
+    }
 }
