@@ -9,12 +9,14 @@ namespace ServiceDbClient;
 public partial class DialogBrandAdd : Form
 {
     private readonly IApiFacade _apiFacade;
+    private readonly IDeviceDataStorage _deviceDataStorage;
     private Devbrand _brand = new();
 
-    public DialogBrandAdd(IApiFacade apiFacade)
+    public DialogBrandAdd(IApiFacade apiFacade, IDeviceDataStorage deviceDataStorage)
     {
         InitializeComponent();
         _apiFacade = apiFacade;
+        _deviceDataStorage = deviceDataStorage;
     }
 
     /// <summary>
@@ -48,6 +50,7 @@ public partial class DialogBrandAdd : Form
         }
         _brand.Name = textBoxName.Text.Trim();
         _brand.IsUniversalType = checkBoxUniversal.Checked;
+        var changedTypeIds = _brand.Devtypes.Select(x => x.Id).ToList();
         _brand.Devtypes = checkedListBoxTypes.CheckedItems.Cast<Devtype>()
             .Select(x => new Devtype { Id = x.Id, Name = x.Name })
             .ToList();
@@ -56,6 +59,10 @@ public partial class DialogBrandAdd : Form
             : await _apiFacade.CreateAsync(_brand);
         if (saved is not null)
         {
+            // The types whose brands changed leave the cache, so they are read again with this brand.
+            changedTypeIds.AddRange(saved.Devtypes.Select(x => x.Id));
+            changedTypeIds.ForEach(_deviceDataStorage.Devtypes.Remove);
+            _deviceDataStorage.Devbrands.Replace(saved);
             DialogResult = DialogResult.OK;
         }
     }

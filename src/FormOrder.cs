@@ -35,7 +35,7 @@ public partial class FormOrder : Form
 
     private async void FormOrder_Load(object sender, EventArgs e)
     {
-        if (_deviceDataStorage.Devtypes._cache.Count == 0) await _deviceDataStorage.Devtypes.FillCacheAsync();
+        await _deviceDataStorage.Devtypes.FillCacheAsync();
         if (_deviceDataStorage.Devbrands._cache.Count == 0) await _deviceDataStorage.Devbrands.FillCacheAsync();
         _deviceDataStorage.Devtypes.BindToComboBox(comboBoxDevType);
 
