@@ -6,7 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -91,7 +91,7 @@ namespace FastReport
 
         private static string Fill(string text, Dictionary<string, object> rows)
         {
-            return Reference.Replace(text, m => WebUtility.HtmlEncode(Convert.ToString(Value(m.Groups[1].Value, rows)) ?? string.Empty));
+            return Reference.Replace(text, m => SecurityElement.Escape(Convert.ToString(Value(m.Groups[1].Value, rows)) ?? string.Empty));
         }
 
         /// <summary>

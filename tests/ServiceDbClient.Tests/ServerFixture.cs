@@ -49,7 +49,12 @@ public sealed class ServerFixture : IDisposable
             Thread.Sleep(100);
         }
 
+        // Each fixture starts from the settings' defaults, whatever an earlier run saved.
+        foreach (System.Configuration.SettingsProperty setting in Settings.Default.Properties)
+            Settings.Default[setting.Name] = System.ComponentModel.TypeDescriptor.GetConverter(setting.PropertyType)
+                .ConvertFromInvariantString((string)setting.DefaultValue);
         Settings.Default.serverUrl = Url;
+        Program.LoadStoredSettings();
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         AuthDataStorage.Clear();
         Services = Program.BuildServices();
