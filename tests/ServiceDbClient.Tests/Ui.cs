@@ -29,6 +29,16 @@ public static class Ui
         using var done = new ManualResetEventSlim();
         Work.Add(() =>
         {
+            var timedOut = false;
+            var watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
+            Timers.Add(watchdog);
+            watchdog.Tick += (_, _) =>
+            {
+                // A window nobody answers would block the run: closing them lets the test fail.
+                timedOut = true;
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+            };
+            watchdog.Start();
             try
             {
                 var task = body();
@@ -38,7 +48,7 @@ public static class Ui
                     Application.DoEvents();
                     Thread.Sleep(5);
                 }
-                if (!task.IsCompleted) throw new TimeoutException("The test did not finish in 60 s");
+                if (!task.IsCompleted || timedOut) throw new TimeoutException("The test did not finish in 60 s");
                 task.GetAwaiter().GetResult();
             }
             catch (Exception ex)
