@@ -50,11 +50,11 @@ namespace ServiceDbClient
 			[Browsable(false)]
 			public int Id { get; set; }
 
-			[DisplayName("Цена")]
-			public decimal Price { get; set; } = 0;
-
 			[DisplayName("Наименование")]
 			public string Name { get; set; } = string.Empty;
+
+			[DisplayName("Цена")]
+			public decimal Price { get; set; } = 0;
 		}
 
 		public FormPrice(IApiFacade apiFacade)

@@ -42,7 +42,7 @@ Crud<Devtype>("devtypes", q => q.Include(t => t.Devbrands).Include(t => t.Devacc
         stored.Devaccessories.RemoveAll(a => sent.Devaccessories.All(s => s.Id != a.Id));
         foreach (var accessory in sent.Devaccessories)
         {
-            if (stored.Devaccessories.Find(a => a.Id == accessory.Id) is { } storedAccessory)
+            if (stored.Devaccessories.Find(a => a.Id == accessory.Id && a.Id != 0) is { } storedAccessory)
                 storedAccessory.Name = accessory.Name;
             else
                 stored.Devaccessories.Add(new Devaccessory { Name = accessory.Name });
@@ -84,7 +84,7 @@ var orders = Crud<Order>("orders", OrderGraph, list: null,
         stored.OrderProducts.RemoveAll(p => sent.OrderProducts.All(s => s.Id != p.Id));
         foreach (var product in sent.OrderProducts)
         {
-            if (stored.OrderProducts.Find(p => p.Id == product.Id) is { } storedProduct)
+            if (stored.OrderProducts.Find(p => p.Id == product.Id && p.Id != 0) is { } storedProduct)
                 db.Entry(storedProduct).CurrentValues.SetValues(product);
             else
                 stored.OrderProducts.Add(new OrderProduct { ProductId = product.ProductId, Price = product.Price, Quantity = product.Quantity });
