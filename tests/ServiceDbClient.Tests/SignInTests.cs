@@ -58,4 +58,26 @@ public class SignInTests : IClassFixture<ServerFixture>
             if (attempt < 3) Ui.Field<Label>(login, "labelError").Visible = false;
         }
     });
+
+    [Fact]
+    public void AnUnreachableServerOpensTheSettingsAndTheSavedAddressIsUsed() => Ui.Run(async () =>
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        Settings.Default.serverUrl = $"http://127.0.0.1:{((System.Net.IPEndPoint)listener.LocalEndpoint).Port}/";
+        listener.Stop();
+        var messages = new List<string>();
+        Ui.AnswerMessage(DialogResult.OK, messages);
+        Ui.Answer<FormSettings>(settings =>
+        {
+            Ui.Field<TextBox>(settings, "textBoxAddress").Text = _server.Url;
+            Ui.Click(settings, "buttonSave");
+        });
+
+        var login = _server.Create<FormLogin>();
+        login.Show();
+        await Ui.Until(() => Ui.Field<TextBox>(login, "textBoxLogin").AutoCompleteCustomSource.Count == 1, "the logins");
+        Assert.StartsWith("Не удалось получить ответ сервера", messages.Single());
+        Assert.Equal(_server.Url, Settings.Default.serverUrl);
+    });
 }
