@@ -60,7 +60,7 @@ Crud<Devbrand>("devbrands", q => q.Include(b => b.Devtypes).Include(b => b.Devmo
         stored.Devtypes.AddRange(Tracked(db, sent.Devtypes));
     });
 
-var orders = Crud<Order>("orders", OrderGraph, list: null,
+var orders = Crud<Order>("orders", OrderGraph, listed: false,
     add: (db, sent) =>
     {
         sent.Devaccessories = Tracked(db, sent.Devaccessories);
@@ -98,9 +98,10 @@ orders.MapGet("maxnum", async (ServiceDbContext db) => await db.Orders.MaxAsync(
 app.Run();
 
 /// <summary>
-/// GET, GET {id}, POST, PUT {id} and DELETE {id} of one model. load names what its answers carry,
-/// shape cuts the links back to the record so that no answer loops, add readies a new record's
-/// links, and update writes what was sent into the stored record; by default its own fields.
+/// GET (where listed), GET {id}, POST, PUT {id} and DELETE {id} of one model. load names what its
+/// answers carry, shape cuts the links back to the record so that no answer loops, add readies a
+/// new record's links, and update writes what was sent into the stored record; by default its own
+/// fields.
 /// </summary>
 RouteGroupBuilder Crud<T>(string route,
     Func<IQueryable<T>, IQueryable<T>>? load = null,
@@ -108,7 +109,8 @@ RouteGroupBuilder Crud<T>(string route,
     Func<IQueryable<T>, HttpRequest, IQueryable<T>>? list = null,
     Action<ServiceDbContext, T>? add = null,
     Action<ServiceDbContext, T, T>? update = null,
-    int deletedCode = StatusCodes.Status204NoContent) where T : class, IBaseModel
+    int deletedCode = StatusCodes.Status204NoContent,
+    bool listed = true) where T : class, IBaseModel
 {
     load ??= q => q;
     var group = app.MapGroup(route);
@@ -119,7 +121,7 @@ RouteGroupBuilder Crud<T>(string route,
         return item;
     }
 
-    if (typeof(T) != typeof(Order))
+    if (listed)
     {
         group.MapGet("", async (HttpRequest request, ServiceDbContext db) =>
         {
