@@ -68,3 +68,22 @@ public class SettingsTests : IClassFixture<ServerFixture>
         Assert.Equal("№ 100", Ui.Field<Label>(order, "labelDocnum").Text);
     });
 }
+
+public class SavedSettingsTests
+{
+    [Fact]
+    public void SavingOneSettingKeepsTheOthersAtTheirDefaults()
+    {
+        // As at a first start: nothing stored yet, so every setting holds its default.
+        foreach (var file in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+            if (file.Contains("ServiceDbClient.Tests")) File.Delete(file);
+        Settings.Default.Reload();
+        var untouched = (Settings.Default.reportExportFilename, Settings.Default.timeHlCol, Settings.Default.reportsObj);
+
+        Settings.Default.startNum = 7;
+        Settings.Default.Save();
+        Settings.Default.Reload();
+        Assert.Equal(untouched, (Settings.Default.reportExportFilename, Settings.Default.timeHlCol, Settings.Default.reportsObj));
+        Assert.Equal(7, Settings.Default.startNum);
+    }
+}
