@@ -96,9 +96,9 @@ namespace ServiceDbClient
                 object[] values = { false, status.Name, string.Empty };
                 // The status id is kept in the row header cell, which is hidden because
                 // RowHeadersVisible is false. RowPrePaint and CellClick read it back to find the
-                // status.
+                // status. It is stored as text: Mono's header cell takes only a string.
                 DataGridViewRow row = (DataGridViewRow)dgvStatuses.RowTemplate.Clone();
-                row.HeaderCell.Value = status.Id;
+                row.HeaderCell.Value = status.Id.ToString();
                 row.CreateCells(dgvStatuses, values);
                 dgvStatuses.Rows.Add(row);
             }

@@ -67,6 +67,20 @@ public class SettingsTests : IClassFixture<ServerFixture>
         await Ui.Until(() => Ui.Field<Label>(order, "labelDocnum").Text != "№", "the new order");
         Assert.Equal("№ 100", Ui.Field<Label>(order, "labelDocnum").Text);
     });
+
+    [Fact]
+    public void TheColoursTabListsEachStatus() => Ui.Run(async () =>
+    {
+        await _server.Api.CreateAsync(new Status { Name = "Принят", Sequence = 1 });
+        await _server.Api.CreateAsync(new Status { Name = "Выдан", Sequence = 2 });
+        var names = (await _server.Api.ReadAllAsync<Status>()).Select(s => s.Name).ToList();
+
+        var form = _server.Create<FormSettings>();
+        form.Show();
+        var grid = Ui.Field<DataGridView>(form, "dgvStatuses");
+        await Ui.Until(() => grid.Rows.Count == names.Count, "a row for each status");
+        Assert.Equal(names, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Status"].Value));
+    });
 }
 
 public class SavedSettingsTests
