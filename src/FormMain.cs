@@ -207,7 +207,12 @@ public partial class FormMain : Form
         Opacity = 0.4;
         Enabled = false;
 
-        if (_formFactory.ShowDialog<FormLogin>() != DialogResult.OK) Close();
+        if (_formFactory.ShowDialog<FormLogin>() != DialogResult.OK)
+        {
+            // Mono ignores Close() on a disabled form.
+            Enabled = true;
+            Close();
+        }
         else
         {
             EnableControlsIfAdmin();

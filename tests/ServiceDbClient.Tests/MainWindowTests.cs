@@ -32,6 +32,19 @@ public class MainWindowTests : IClassFixture<ServerFixture>
     });
 
     [Fact]
+    public void CancellingTheChangeOfUserClosesTheMainWindow() => Ui.Run(async () =>
+    {
+        var main = await _server.ShowMain();
+        var closing = false;
+        main.FormClosing += (_, _) => closing = true;
+        Ui.Answer<FormLogin>(login => Ui.Click(login, "buttonCancel"));
+        Ui.ClickTool(main, "сменитьПользователяToolStripMenuItem");
+
+        Assert.True(closing);
+        Assert.False(main.Visible);
+    });
+
+    [Fact]
     public void ResetCacheReloadsTheListsAndTheViewMenuHidesTheToolbar() => Ui.Run(async () =>
     {
         var main = await _server.ShowMain();
