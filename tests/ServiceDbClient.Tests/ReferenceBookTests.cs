@@ -99,6 +99,37 @@ public class ReferenceBookTests : IClassFixture<ServerFixture>
     });
 
     [Fact]
+    public void AProductTypedIntoTheNewRowIsStoredInItsCategory() => Ui.Run(async () =>
+    {
+        var level = await _server.Api.CreateAsync(new ProdLevel { Name = "Ремонт" });
+        await _server.Api.CreateAsync(new Product { Name = "Чистка", Price = 500, ProdLevelId = level!.Id });
+        var form = _server.Create<FormPrice>();
+        form.EditMode = true;
+        form.Show();
+        var tree = Ui.Field<TreeView>(form, "treeView1");
+        await Ui.Until(() => tree.Nodes.Cast<TreeNode>().Any(n => n.Text == "Ремонт"), "the category");
+        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Ремонт");
+        var grid = Ui.Field<DataGridView>(form, "dataGridView1");
+        await Ui.Until(() => grid.DataSource is not null, "the products");
+        var shown = grid.DataSource;
+        var errors = new List<string>();
+        Ui.AnswerMessage(DialogResult.OK, errors);
+
+        // A click in the new row, then typing in it: the grid adds the next new row below, so the
+        // edit ends in a row that is not the last.
+        Ui.ClickCell(grid, 0, grid.NewRowIndex);
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = "Замена";
+        grid.EndEdit();
+        await Ui.Until(() => grid.DataSource != shown || errors.Count > 0, "the saved product");
+
+        Assert.Empty(errors);
+        var stored = (await _server.Api.ReadAsync<ProdLevel>(level.Id))!.Products;
+        Assert.Equal(new[] { ("Замена", 0m), ("Чистка", 500m) }, stored.Select(p => (p.Name, p.Price)).OrderBy(p => p.Name));
+    });
+
+    [Fact]
     public void WarrantiesAreAddedAndDeleted() => Ui.Run(async () =>
     {
         var main = await _server.ShowMain();

@@ -125,6 +125,17 @@ public static class Ui
     public static void ClickTool(object owner, string item) => Field<ToolStripItem>(owner, item).PerformClick();
 
     /// <summary>
+    /// A left click in a grid's cell, as the window system hands it on.
+    /// </summary>
+    public static void ClickCell(DataGridView grid, int column, int row)
+    {
+        var cell = grid.GetCellDisplayRectangle(column, row, false);
+        var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+        foreach (var handler in new[] { "OnMouseDown", "OnMouseUp" })
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(grid, new object[] { click });
+    }
+
+    /// <summary>
     /// Calls a form's event handler, for events that code can't raise, such as a user's choice.
     /// </summary>
     public static void Raise(object owner, string handler, EventArgs args) =>
