@@ -15,7 +15,8 @@ namespace ServiceDbClient
     {
         private readonly static NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
 
-        private readonly HttpClient _httpClient = null!;
+        private HttpClient _httpClient = null!;
+        private readonly System.Net.Http.IHttpClientFactory _httpClientFactory;
         private bool _showMessageOnError = true;
 
 
@@ -24,6 +25,7 @@ namespace ServiceDbClient
             // If the saved address fails to parse, construction still succeeds with no
             // BaseAddress, and every relative request then fails inside its own catch until
             // ReloadServerAddress sets a valid one.
+            _httpClientFactory = httpClientFactory;
             _httpClient = httpClientFactory.CreateClient();
             try
             {
@@ -62,13 +64,18 @@ namespace ServiceDbClient
             _showMessageOnError = showMessageOnError;
         }
         /// <summary>
-        /// On a parse error the previous BaseAddress is kept. HttpClient rejects a BaseAddress
-        /// change after its first request, and that exception is not caught here.
+        /// On a parse error the previous client and address are kept. HttpClient rejects a
+        /// BaseAddress change after its first request, so the address goes to a fresh client that
+        /// takes over the headers.
         /// </summary>
         public void ReloadServerAddress() {
             try
             {
-                _httpClient.BaseAddress = new Uri(Properties.Settings.Default.serverUrl);
+                var httpClient = _httpClientFactory.CreateClient();
+                httpClient.BaseAddress = new Uri(Properties.Settings.Default.serverUrl);
+                foreach (var header in _httpClient.DefaultRequestHeaders)
+                    httpClient.DefaultRequestHeaders.TryAddWithoutValidation(header.Key, header.Value);
+                _httpClient = httpClient;
             }
             catch (Exception e)
             {

@@ -12,6 +12,7 @@ public partial class DialogReportEdit : Form
 {
   private readonly ReportFormInfo _reportFormInfo;
   private DialogMode _mode;
+  private readonly string _originalName, _originalFileName;
   private object DataContext { get; set; }
   
   /// <summary>
@@ -33,9 +34,11 @@ public partial class DialogReportEdit : Form
     {
       _mode = DialogMode.Editing;
       this.Text = "Редактирование печатной формы";
-      // The caller's object is edited directly through the bindings below.
+      // The caller's object is edited directly through the bindings below; Cancel puts its old
+      // values back.
       _reportFormInfo = reportForm;
     }
+    (_originalName, _originalFileName) = (_reportFormInfo.ReadableName, _reportFormInfo.FileName);
     this.DataContext = _reportFormInfo;
     // OnPropertyChanged writes every keystroke into the object.
     textBoxName.DataBindings.Add("Text", this.DataContext, "ReadableName", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -78,6 +81,7 @@ public partial class DialogReportEdit : Form
 
   private void buttonCancel_Click(object sender, EventArgs e)
   {
+    (_reportFormInfo.ReadableName, _reportFormInfo.FileName) = (_originalName, _originalFileName);
     this.DialogResult = DialogResult.Cancel;
   }
 }

@@ -30,7 +30,8 @@ public partial class FormLogin : Form
         //Это нужно, чтобы при старте было указано, что сообщения не активны
         _apiFacade.SetMessagingMode(false);
         // 96 DPI is the 100% baseline, so a 144 DPI screen gives 1.5.
-        UIHelpers.ScalingFactor = CreateGraphics().DpiX / 96;
+        using (var graphics = CreateGraphics())
+            UIHelpers.ScalingFactor = graphics.DpiX / 96;
     }
 
     private async void FormLogin_Load(object sender, EventArgs e)

@@ -244,8 +244,10 @@ public partial class FormMain : Form
     private async void типыИКомплектацииToolStripMenuItem_Click(object sender, EventArgs e)
     {
         _formFactory.ShowDialog<FormTypes>();
-        // Device types and statuses in the filter panel are rebound after editing.
+        // Device types and statuses in the filter panel are rebound after editing; rebinding
+        // clears their choices, so the filter sets them again.
         await LoadData();
+        await LoadFilter(OrdersFilter.GetFilter());
     }
 
     private void производителиИМоделиToolStripMenuItem_Click(object sender, EventArgs e)
@@ -282,6 +284,7 @@ public partial class FormMain : Form
         _formFactory.ShowDialog<FormStatuses>();
         // Statuses are rebound so the filter list shows the edited names.
         await LoadData();
+        await LoadFilter(OrdersFilter.GetFilter());
     }
 
     private void заказчикиToolStripMenuItem_Click(object sender, EventArgs e)
@@ -653,7 +656,8 @@ public partial class FormMain : Form
         // The item index and the list index match because this list is the DataSource.
         if (statuses[index] is not { } cbItem) return;
 
-        if (checkedListBoxStatuses.GetItemChecked(index))
+        // The check mark may already have turned (.NET) or not yet (Mono), so the filter decides.
+        if (OrdersFilter.GetFilter().StatusIds.Contains(cbItem.Id))
         {
             OrdersFilter.RemoveStatusId(cbItem.Id);
         }
@@ -675,6 +679,7 @@ public partial class FormMain : Form
         _deviceDataStorage.ClearCaches();
         await _deviceDataStorage.Devbrands.FillCacheAsync();
         await LoadData();
+        await LoadFilter(OrdersFilter.GetFilter());
     }
 
     private async void buttonReset_Click(object sender, EventArgs e)

@@ -156,7 +156,7 @@ namespace ServiceDbClient
                 {
                     MessageBox.Show("Ошибка выполнения операции" + Environment.NewLine + "Код ответа сервера: " + httpStatusCode.ToString(), "Неудачная попытка!",
                   MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    await LoadContentAsync(listBox1.SelectedIndex - 1);
+                    await LoadContentAsync(listBox1.SelectedIndex);
                 }
                 else
                 {

@@ -315,8 +315,10 @@ namespace ServiceDbClient
 				ParentId = plevel.ParentId
 			};
 			var response = await _apiFacade.UpdateAsync(newLevel);
+			// After the await the tree has already taken the label, so a refused name is put back
+			// by hand.
 			if (response is null)
-				e.CancelEdit = true;
+				e.Node.Text = plevel.Name;
 			else
 				plevel.Name = newName;
 		}
@@ -352,7 +354,8 @@ namespace ServiceDbClient
 			if (index < 0)
 				return;
 
-			try { _ = (ProductTableObject)dataGridView1.Rows[index].DataBoundItem; }
+			// The new-row placeholder has no bound item, so reading its Id throws and nothing is deleted.
+			try { _ = ((ProductTableObject)dataGridView1.Rows[index].DataBoundItem).Id; }
 			catch { return; }
 			dataGridView1.Rows[index].Selected = true;
 
@@ -392,9 +395,10 @@ namespace ServiceDbClient
 			var row = dataGridView1.Rows[e.RowIndex];
 			row.ErrorText = string.Empty;
 
-			// The last grid row is the new-row placeholder, so an edit that ends there creates a
-			// product and any other row updates one.
-			bool isNewProduct = e.RowIndex == dataGridView1.RowCount - 1;
+			// A row typed into the new-row placeholder holds a product with no Id yet, so its edit
+			// creates a product and any other row updates one. The grid has already added the
+			// next placeholder below it, so that row is no longer the last.
+			bool isNewProduct = row.DataBoundItem is ProductTableObject { Id: 0 };
 			if (treeView1.SelectedNode?.Tag is not ProdLevel prodLevel)
 				return;
 

@@ -166,6 +166,9 @@ namespace ServiceDbClient
             Settings.Default.repeatHl = checkBoxHighlightRepeated.Checked;
             Settings.Default.warrantyHl = checkBoxHighlightWarranty.Checked;
             Settings.Default.timeoutHl = (int)numericUpDownTimeout.Value;
+            Settings.Default.repeatHlCol = pictureBoxRepeated.BackColor;
+            Settings.Default.warrntyHlCol = pictureBoxWarranty.BackColor;
+            Settings.Default.timeHlCol = pictureBoxTimeout.BackColor;
             Settings.Default.filterSave = checkBoxFilterSave.Checked;
             Settings.Default.reportsObj = ReportsDataStorage.ExportStorage();
             Settings.Default.statusesColors = StatusesColorsStorage.ExportStorage();
@@ -184,11 +187,10 @@ namespace ServiceDbClient
         }
         private void pictureBoxRepeated_Click(object sender, System.EventArgs e)
         {
-            // A colour can be picked only while its highlight is enabled. It goes straight into
-            // Settings.Default and reaches disk only when Save runs in SaveSettings.
+            // A colour can be picked only while its highlight is enabled. It is shown here and
+            // reaches Settings.Default and disk only in SaveSettings, so Cancel drops it.
             if (checkBoxHighlightRepeated.Checked && colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.repeatHlCol = colorDialog1.Color;
                 pictureBoxRepeated.BackColor = colorDialog1.Color;
             }
         }
@@ -196,7 +198,6 @@ namespace ServiceDbClient
         {
             if (checkBoxHighlightWarranty.Checked && colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.warrntyHlCol = colorDialog1.Color;
                 pictureBoxWarranty.BackColor = colorDialog1.Color;
             }
         }
@@ -204,7 +205,6 @@ namespace ServiceDbClient
         {
             if (checkBoxHighlightOutdated.Checked && colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.timeHlCol = colorDialog1.Color;
                 pictureBoxTimeout.BackColor = colorDialog1.Color;
             }
         }

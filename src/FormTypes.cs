@@ -168,8 +168,9 @@ namespace ServiceDbClient {
 			}
 
 			// The whole category is sent with its changed accessory list. Reading it again picks
-			// up the server's Ids for the new items.
-			if (modified && await _apiFacade.UpdateAsync(_dtype) != null) {
+			// up the server's Ids for the new items, or drops them when the update failed.
+			if (modified) {
+				await _apiFacade.UpdateAsync(_dtype);
 				_dtype = await LoadDtypeById(_dtype.Id);
 			}
 		}
@@ -212,7 +213,8 @@ namespace ServiceDbClient {
 				}
 			}
 						
-			if (modified && await _apiFacade.UpdateAsync(_dtype) != null) {
+			if (modified) {
+				await _apiFacade.UpdateAsync(_dtype);
 				_dtype = await LoadDtypeById(_dtype.Id);
 			}
 		}

@@ -132,7 +132,7 @@ RouteGroupBuilder Crud<T>(string route,
     }
     group.MapGet("{id:int}", async (int id, ServiceDbContext db) =>
         await Find(db, id) is { } item ? Results.Ok(item) : Results.NotFound());
-    async Task<IResult> Add(T sent, ServiceDbContext db)
+    group.MapPost("", async (T sent, ServiceDbContext db) =>
     {
         sent.Id = 0;
         add?.Invoke(db, sent);
@@ -140,13 +140,9 @@ RouteGroupBuilder Crud<T>(string route,
         await db.SaveChangesAsync();
         db.ChangeTracker.Clear();
         return Results.Ok(await Find(db, sent.Id));
-    }
-
-    group.MapPost("", Add);
+    });
     group.MapPut("{id:int}", async (int id, T sent, ServiceDbContext db) =>
     {
-        // A record not stored yet comes with id 0, as a row typed into FormPrice's grid: it is added.
-        if (id == 0) return await Add(sent, db);
         var stored = await load(db.Set<T>()).FirstOrDefaultAsync(x => x.Id == id);
         if (stored is null) return Results.NotFound();
         sent.Id = id;

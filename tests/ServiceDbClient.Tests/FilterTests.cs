@@ -102,10 +102,16 @@ public class FilterTests : IClassFixture<ServerFixture>
 
         Ui.Click(main, "buttonReset");
         var statuses = Get<CheckedListBox>(main, "checkedListBoxStatuses");
-        var item = statuses.GetItemRectangle(statuses.Items.Cast<Status>().ToList().FindIndex(s => s.Name == "Принят"));
+        var index = statuses.Items.Cast<Status>().ToList().FindIndex(s => s.Name == "Принят");
+        var item = statuses.GetItemRectangle(index);
         Ui.Raise(main, "checkedListBoxStatuses_MouseClick", new MouseEventArgs(MouseButtons.Left, 1, item.X + 2, item.Y + 2, 0));
         var grid = Get<DataGridView>(main, "dgvOrders");
         await Ui.Until(() => grid.Rows.Count == 1 && ((OrderDto)grid.Rows[0].DataBoundItem).Docnum == 1, "the status filter");
+
+        // Resetting the cache binds the statuses anew; the one in the filter stays checked.
+        var shown = statuses.DataSource;
+        Ui.ClickTool(main, "сброситькэшToolStripMenuItem");
+        await Ui.Until(() => statuses.DataSource != shown && statuses.GetItemChecked(index), "the status checked again");
     });
 
     [Fact]

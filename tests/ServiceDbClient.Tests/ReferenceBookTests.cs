@@ -130,6 +130,39 @@ public class ReferenceBookTests : IClassFixture<ServerFixture>
     });
 
     [Fact]
+    public void ARefusedRenameAndADeleteInTheNewRowLeaveThePriceListAsStored() => Ui.Run(async () =>
+    {
+        var level = await _server.Api.CreateAsync(new ProdLevel { Name = "Заправка" });
+        var gone = await _server.Api.CreateAsync(new ProdLevel { Name = "Пайка" });
+        await _server.Api.CreateAsync(new Product { Name = "Картридж", Price = 700, ProdLevelId = level!.Id });
+        var form = _server.Create<FormPrice>();
+        form.EditMode = true;
+        form.Show();
+        var tree = Ui.Field<TreeView>(form, "treeView1");
+        TreeNode Node(string name) => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+        await Ui.Until(() => tree.Nodes.Cast<TreeNode>().Any(n => n.Text == "Пайка"), "the categories");
+
+        // Removed meanwhile, so the server refuses the new name.
+        await _server.Api.DeleteAsync<ProdLevel>(gone!.Id);
+        var messages = new List<string>();
+        Ui.AnswerMessage(DialogResult.OK, messages);
+        var node = Node("Пайка");
+        Ui.Raise(form, "treeView1_AfterLabelEdit", new NodeLabelEditEventArgs(node, "Сварка"));
+        await Ui.Until(() => messages.Count == 1 && node.Text == "Пайка", "the old name after the refusal");
+
+        tree.SelectedNode = Node("Заправка");
+        var grid = Ui.Field<DataGridView>(form, "dataGridView1");
+        await Ui.Until(() => grid.DataSource is not null, "the products");
+        grid.ClearSelection();
+        grid.Rows[grid.NewRowIndex].Cells[0].Selected = true;
+        Ui.AnswerMessage(DialogResult.OK, messages);
+        Ui.Click(form, "buttonProdDelete");
+        await Task.Delay(500);
+        Assert.Single(messages);
+        Assert.Single((await _server.Api.ReadAsync<ProdLevel>(level.Id))!.Products);
+    });
+
+    [Fact]
     public void WarrantiesAreAddedAndDeleted() => Ui.Run(async () =>
     {
         var main = await _server.ShowMain();

@@ -49,6 +49,13 @@ public class SettingsTests : IClassFixture<ServerFixture>
         Assert.Equal(new[] { "Акт", "Заказ" }, Names());
         EditReport("Акт приёмки", "act.frx");
         Ui.Click(form, "buttonEdit");
+        Ui.Answer<DialogReportEdit>(dialog =>
+        {
+            Ui.Field<TextBox>(dialog, "textBoxName").Text = "Счёт";
+            Ui.Click(dialog, "buttonCancel");
+        });
+        Ui.Click(form, "buttonEdit");
+        Assert.Equal(new[] { "Акт приёмки", "Заказ" }, Names());
         reports.SelectedIndex = 1;
         Ui.Click(form, "buttonDelete");
         Assert.Equal(new[] { "Акт приёмки" }, Names());

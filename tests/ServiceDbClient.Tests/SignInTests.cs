@@ -1,3 +1,4 @@
+using Microsoft.Extensions.DependencyInjection;
 using ServiceDb.Common.EntityModels.SQLite;
 using ServiceDbClient.Properties;
 
@@ -80,4 +81,17 @@ public class SignInTests : IClassFixture<ServerFixture>
         Assert.StartsWith("Не удалось получить ответ сервера", messages.Single());
         Assert.Equal(_server.Url, Settings.Default.serverUrl);
     });
+
+    [Fact]
+    public void AnAddressSavedAfterAFailedRequestIsUsed()
+    {
+        Settings.Default.serverUrl = "http://127.0.0.1:9/";
+        var api = _server.Services.GetRequiredService<IApiFacade>();
+        api.SetMessagingMode(false);
+        Assert.Empty(api.GetUsersAsync().Result);
+
+        Settings.Default.serverUrl = _server.Url;
+        api.ReloadServerAddress();
+        Assert.NotEmpty(api.GetUsersAsync().Result);
+    }
 }
