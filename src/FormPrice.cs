@@ -88,21 +88,21 @@ namespace ServiceDbClient
 			}
 		}
 
-		private async Task<TreeNode> GenerateNodeAsync(ProdLevel consumer)
+		private async Task<TreeNode> GenerateNodeAsync(ProdLevel level)
 		{
 			var node = new TreeNode();
 			// A null level gives an empty node with no Tag, and the handlers here ignore such a
 			// node.
-			if (consumer == null) return node;
-			node.Text = consumer.Name;
-			node.Tag = consumer;
-			node.Name = consumer.Id.ToString();
+			if (level == null) return node;
+			node.Text = level.Name;
+			node.Tag = level;
+			node.Name = level.Id.ToString();
 
-			foreach (var consChild in consumer.ChildLevels)
+			foreach (var childLevel in level.ChildLevels)
 			{
 				// Each child is read separately, so building the tree costs one request per
 				// category.
-				var child = await _apiFacade.ReadAsync<ProdLevel>(consChild.Id);
+				var child = await _apiFacade.ReadAsync<ProdLevel>(childLevel.Id);
 				if (child is not null)
 					node.Nodes.Add(await GenerateNodeAsync(child));
 			}

@@ -63,11 +63,10 @@ namespace ServiceDbClient {
 		}
 
 		private async void listBoxTypes_SelectedIndexChanged(object sender, EventArgs e) {
-			object? o = listBoxTypes.SelectedItem;
-			if (o is Devtype man) {
+			if (listBoxTypes.SelectedItem is Devtype devtype) {
 				// This is null if the read fails, and then every edit and delete handler returns
 				// early.
-				_dtype = await LoadDtypeById(man.Id);
+				_dtype = await LoadDtypeById(devtype.Id);
 			}
 		}
 
