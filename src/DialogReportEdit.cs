@@ -47,8 +47,7 @@ public partial class DialogReportEdit : Form
   
   private void buttonBrowse_Click(object sender, EventArgs e)
   {
-    var dialogResult = openFileDialog1.ShowDialog(this);
-    if (dialogResult != DialogResult.OK)
+    if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
     {
       return;
     }

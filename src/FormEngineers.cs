@@ -11,8 +11,7 @@ public partial class FormEngineers : Form
         InitializeComponent();
         _apiFacade = apiFacade;
         
-        Bitmap bmp = Properties.Resources.icons8_users_48;
-        Icon = Icon.FromHandle(bmp.GetHicon());
+        Icon = Icon.FromHandle(Properties.Resources.icons8_users_48.GetHicon());
     }
 
     /// <summary>
@@ -69,8 +68,7 @@ public partial class FormEngineers : Form
             dta.Text = "Добавление сотрудника";
             dta.StartPosition = FormStartPosition.CenterParent;
 
-            DialogResult result = dta.ShowDialog();
-            if (result == DialogResult.OK)
+            if (dta.ShowDialog() == DialogResult.OK)
             {
                 foreach (string str in dta.Strings)
                 {
@@ -102,8 +100,7 @@ public partial class FormEngineers : Form
 
     private async void buttonEdit_Click(object sender, EventArgs e)
     {
-        var obj = listBox1.SelectedItem;
-        if (obj is Engineer eng)
+        if (listBox1.SelectedItem is Engineer eng)
         {
             using (DialogEngineerEdit dialogEdit = new(eng))
             {
@@ -126,8 +123,7 @@ public partial class FormEngineers : Form
         // Deletion checks admin rights again here rather than relying on the button state alone.
         if (AuthDataStorage.IsAdmin == false) return;
 
-        var obj = listBox1.SelectedItem;
-        if (obj is Engineer eng)
+        if (listBox1.SelectedItem is Engineer eng)
         {
             if (UIHelpers.ShowDeletionRequest() != DialogResult.OK)
             {

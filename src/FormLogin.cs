@@ -91,7 +91,7 @@ public partial class FormLogin : Form
                     break;
                 }
             }
-        };
+        }
         
         splash.Close();
     }

@@ -462,8 +462,7 @@ public partial class FormMain : Form
         checkedListBoxStatuses.DisplayMember = "Name";
         checkedListBoxStatuses.ValueMember = "Id";
 
-        var fakeType = (await _apiFacade.ReadAllAsync<Devtype>()).ToList();
-        comboBoxDevType.DataSource = fakeType;
+        comboBoxDevType.DataSource = (await _apiFacade.ReadAllAsync<Devtype>()).ToList();
         comboBoxDevType.DisplayMember = "Name";
         comboBoxDevType.ValueMember = "Id";
 

@@ -164,13 +164,12 @@ namespace ServiceDbClient
 				return;
 			}
 
-			var cl = ((ProdLevel)node.Tag).Products.Select(p => new ProductTableObject
+			var ptol = new BindingList<ProductTableObject>(((ProdLevel)node.Tag).Products.Select(p => new ProductTableObject
 			{
 				Id = p.Id,
 				Name = p.Name,
 				Price = p.Price
-			}).ToList();
-			var ptol = new BindingList<ProductTableObject>(cl);
+			}).ToList());
 
 			dataGridView1.DataSource = ptol;
 			dataGridView1.Columns[0].Width = (int)(dataGridView1.Width * 0.75);
@@ -329,8 +328,7 @@ namespace ServiceDbClient
 			if (selectedNode?.Tag is not ProdLevel plevel)
 				return;
 
-			var result = UIHelpers.ShowDeletionRequest();
-			if (result != DialogResult.OK)
+			if (UIHelpers.ShowDeletionRequest() != DialogResult.OK)
 				return;
 
 			// Only 204 No Content counts as a successful delete.
@@ -359,8 +357,7 @@ namespace ServiceDbClient
 			catch { return; }
 			dataGridView1.Rows[index].Selected = true;
 
-			var result = UIHelpers.ShowDeletionRequest();
-			if (result != DialogResult.OK)
+			if (UIHelpers.ShowDeletionRequest() != DialogResult.OK)
 				return;
 
 			var pto = (ProductTableObject)dataGridView1.Rows[index].DataBoundItem;

@@ -25,8 +25,7 @@ namespace ServiceDbClient
             {
                 _apiFacade.SetMessagingMode(false);
             }
-            Bitmap bmp = Properties.Resources.icons8_settings_48;
-            Icon = Icon.FromHandle(bmp.GetHicon());
+            Icon = Icon.FromHandle(Properties.Resources.icons8_settings_48.GetHicon());
             // Scales the designer row height of 25 by the UI factor, so 25 at 1.5 gives 37.
             dgvStatuses.RowTemplate.Height = (int)(dgvStatuses.RowTemplate.Height * UIHelpers.ScalingFactor);
         }
@@ -112,9 +111,9 @@ namespace ServiceDbClient
         {
             var rawValue = dgvStatuses.Rows[e.RowIndex].HeaderCell.Value.ToString();
             if (!int.TryParse(rawValue, out int statusId)) return;
-            if (StatusesColorsStorage.GetColor(statusId) is var tempColor && tempColor.HasValue)
+            if (StatusesColorsStorage.GetColor(statusId) is { } color)
             {
-                dgvStatuses[(int)dgvColIndices.Color, e.RowIndex].Style.BackColor = tempColor.GetValueOrDefault();
+                dgvStatuses[(int)dgvColIndices.Color, e.RowIndex].Style.BackColor = color;
                 dgvStatuses[(int)dgvColIndices.HasColor, e.RowIndex].Value = true;
             }
             else dgvStatuses[(int)dgvColIndices.Color, e.RowIndex].Style.BackColor = Color.Empty;

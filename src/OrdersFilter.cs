@@ -37,8 +37,7 @@ namespace ServiceDbClient
         }
         public static string ExportFilter()
         {
-            string filterInJson = JsonSerializer.Serialize(_filter);
-            return filterInJson;
+            return JsonSerializer.Serialize(_filter);
         }
         public static void Reset()
         {
