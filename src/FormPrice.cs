@@ -352,15 +352,14 @@ namespace ServiceDbClient
 			if (index < 0)
 				return;
 
-			// The new-row placeholder has no bound item, so reading its Id throws and nothing is deleted.
-			try { _ = ((ProductTableObject)dataGridView1.Rows[index].DataBoundItem).Id; }
-			catch { return; }
+			// The new-row placeholder has no bound item, so nothing is deleted.
+			if (dataGridView1.Rows[index].DataBoundItem is not ProductTableObject pto)
+				return;
 			dataGridView1.Rows[index].Selected = true;
 
 			if (UIHelpers.ShowDeletionRequest() != DialogResult.OK)
 				return;
 
-			var pto = (ProductTableObject)dataGridView1.Rows[index].DataBoundItem;
 			if (await _apiFacade.DeleteAsync<Product>(pto.Id) == HttpStatusCode.NoContent)
 			{
 				await ReloadNodeProducts(treeView1.SelectedNode);
